@@ -828,6 +828,12 @@ namespace VideoScreenshot
 
 		private void homepageToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			// Mono on Linux cannot hand a web address to the desktop by itself, so xdg-open is asked.
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+			{
+				Process.Start("xdg-open", "http://www.framegrab.example");
+				return;
+			}
 			Process.Start("http://www.framegrab.example");
 		}
 
@@ -1168,7 +1174,9 @@ namespace VideoScreenshot
 		/// </summary>
 		private string GetFileName(long time)
 		{
-			string cDir = optionsForm.outputFolderTextBox.Text;
+			// GDI+ and libVLC take the path as it is, so a Windows backslash becomes this system's
+			// separator.
+			string cDir = optionsForm.outputFolderTextBox.Text.Replace('\\', Path.DirectorySeparatorChar);
 
 			string cTemp = "";
 			string cTime = "";
