@@ -1008,9 +1008,9 @@ namespace VideoScreenshot
 					{
 						if (i > 0)
 						{
-							// A series stops early rather than seek past the end of the video; the
+							// A series stops early rather than seek to the end of the video; the
 							// interval is in seconds, so 2.5 becomes 2500 ms.
-							if (m_player.Time + (long)(optionsForm.intervalNumericUpDown.Value * 1000) > m_media.Duration)
+							if (m_player.Time + (long)(optionsForm.intervalNumericUpDown.Value * 1000) >= m_media.Duration)
 							{
 								break;
 							}
@@ -1062,7 +1062,7 @@ namespace VideoScreenshot
 						{
 							if (i > 0)
 							{
-								if (m_player.Time + (long)(optionsForm.intervalNumericUpDown.Value * 1000) > m_media.Duration)
+								if (m_player.Time + (long)(optionsForm.intervalNumericUpDown.Value * 1000) >= m_media.Duration)
 								{
 									break;
 								}

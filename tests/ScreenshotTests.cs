@@ -93,6 +93,14 @@ namespace VideoScreenshot.Tests
 		{
 			using (var window = PausedVideo())
 			{
+				window.Key('p');
+				Ui.WaitFor(() => window.Video.State == MediaState.Paused, "the pause");
+				var bar = window.Get<System.Windows.Forms.TrackBar>("trackBar");
+				foreach (var value in new[] { 40, 50 })
+				{
+					Ui.Do(() => { bar.Value = value; Ui.Call(bar, "OnScroll", EventArgs.Empty); });
+					System.Threading.Thread.Sleep(500);
+				}
 				var folder = Media.NewFolder();
 				Shoot(window, folder, o =>
 				{
@@ -100,16 +108,12 @@ namespace VideoScreenshot.Tests
 					o.pngRadioButton.Checked = true;
 					o.intervalNumericUpDown.Value = 1;
 				});
-				var message = Ui.Answer("Information");
 
-				var files = Directory.GetFiles(folder).OrderBy(f => f).ToArray();
-				Assert.InRange(files.Length, 4, 6);
-				Assert.Equal(files.Length + " screenshots are completed. Output folder is \"" + folder + "\\\".", message);
-				var seconds = files.Select(f => int.Parse(Path.GetFileName(f).Substring(13, 2))).ToArray();
-				Assert.Equal(Enumerable.Range(seconds[0], files.Length), seconds);
+				Assert.Equal("3 screenshots are completed. Output folder is \"" + folder + "\\\".", Ui.Answer("Information"));
+				Assert.Equal(new[] { "clip - 00_00_03.png", "clip - 00_00_04.png", "clip - 00_00_05.png" }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(f => f));
 				var progress = window.Get<ProcessForm>("processForm");
 				Assert.Equal(10, Ui.Do(() => progress.progressBar.Maximum));
-				Assert.Equal(files.Length, Ui.Do(() => progress.progressBar.Value));
+				Assert.Equal(3, Ui.Do(() => progress.progressBar.Value));
 				Assert.False(Ui.Do(() => progress.Visible));
 			}
 		}
