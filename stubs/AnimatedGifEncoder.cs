@@ -25,7 +25,7 @@ namespace Gif.Components
 		}
 
 		/// <summary>
-		/// 0 loops forever, -1 plays once, and any other count repeats that many times.
+		/// 0 loops forever and -1 plays once, as PlayForm uses it.
 		/// </summary>
 		public void SetRepeat(int count)
 		{

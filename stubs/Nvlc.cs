@@ -178,6 +178,7 @@ namespace Implementation
 	{
 		private readonly Vlc.MediaPlayer player;
 		private IntPtr windowHandle;
+		private Control surface;
 		private bool deinterlace;
 
 		public DiskPlayer(Vlc.LibVLC libVlc)
@@ -221,6 +222,7 @@ namespace Implementation
 					{
 						control = control.GetChildAtPoint(Point.Empty);
 					}
+					surface = control;
 					player.XWindow = (uint)(control != null ? control.Handle : value).ToInt64();
 				}
 				else
@@ -261,7 +263,18 @@ namespace Implementation
 		/// </summary>
 		public void Pause() { player.Pause(); }
 
-		public void Stop() { player.Stop(); }
+		/// <summary>
+		/// Stops playing; on X11 the control the video was drawn in paints itself again, so no last
+		/// frame stays behind.
+		/// </summary>
+		public void Stop()
+		{
+			player.Stop();
+			if (surface != null)
+			{
+				surface.Invalidate();
+			}
+		}
 		public void ToggleMute() { player.ToggleMute(); }
 
 		public Size GetVideoSize(uint stream)

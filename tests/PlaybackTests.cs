@@ -20,6 +20,7 @@ namespace VideoScreenshot.Tests
 				Ui.WaitFor(() => window.Form.Text == "clip.mp4" && window.Text("durationLabel") == "00:00:06" && window.Get<TrackBar>("trackBar").Value > 0, "title, duration and track bar");
 				Assert.NotEqual("00:00:00.00", window.Text("timeLabel"));
 				Assert.Equal(new Size(320, 240), window.Get<Panel>("playPanel").Size);
+				Assert.NotEqual(Color.Black.ToArgb(), window.ScreenInPanel().ToArgb());
 				Assert.Equal(320m, window.Options.widthNumericUpDown.Value);
 				Assert.Equal(240m, window.Options.heightNumericUpDown.Value);
 			}
@@ -60,6 +61,7 @@ namespace VideoScreenshot.Tests
 				Assert.Equal("00:00:00.00", window.Text("timeLabel"));
 				Assert.Equal("00:00:00.00", window.Text("durationLabel"));
 				Assert.Equal(0, window.Get<TrackBar>("trackBar").Value);
+				Ui.WaitFor(() => window.ScreenInPanel().ToArgb() == Color.Black.ToArgb(), "the last frame to go");
 			}
 		}
 

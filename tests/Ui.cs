@@ -144,6 +144,23 @@ namespace VideoScreenshot.Tests
 			Ui.WaitFor(() => Player != null && Player.IsPlaying && Ui.Field<Label>(Options, "sizeLabel").Text.EndsWith("320 x 240"), "the video to play");
 		}
 
+		/// <summary>
+		/// The colour the screen shows at the middle of the video panel.
+		/// </summary>
+		public System.Drawing.Color ScreenInPanel()
+		{
+			var panel = Get<Panel>("playPanel");
+			var middle = Ui.Do(() => panel.PointToScreen(new System.Drawing.Point(panel.Width / 2, panel.Height / 2)));
+			using (var screen = new System.Drawing.Bitmap(1, 1))
+			{
+				using (var graphics = System.Drawing.Graphics.FromImage(screen))
+				{
+					graphics.CopyFromScreen(middle, System.Drawing.Point.Empty, screen.Size);
+				}
+				return screen.GetPixel(0, 0);
+			}
+		}
+
 		public void Dispose() { Ui.Do(() => { Form.Close(); Form.Dispose(); }); }
 	}
 
