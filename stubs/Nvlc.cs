@@ -136,7 +136,6 @@ namespace Implementation
 		{
 			return (T)(object)new MediaFromFile(libVlc, input);
 		}
-
 	}
 
 	internal class MediaFromFile : IMediaFromFile, IMediaEvents
