@@ -12,10 +12,8 @@ namespace VideoScreenshot.Tests
 		[Fact]
 		public void OpenVideoPlaysItAndFitsTheWindowToIt()
 		{
-			using (var window = new Window())
+			using (var window = Window.WithClip())
 			{
-				window.Open(Media.Clip);
-				window.WaitForFrames();
 
 				Ui.WaitFor(() => window.Form.Text == "clip.mp4" && window.Text("durationLabel") == "00:00:06" && window.Get<TrackBar>("trackBar").Value > 0, "title, duration and track bar");
 				Assert.NotEqual("00:00:00.00", window.Text("timeLabel"));
@@ -29,10 +27,8 @@ namespace VideoScreenshot.Tests
 		[Fact]
 		public void PlayPausePausesResumesAndPlaysAgainAfterTheEnd()
 		{
-			using (var window = new Window())
+			using (var window = Window.WithClip())
 			{
-				window.Open(Media.Clip);
-				window.WaitForFrames();
 
 				window.Key('p');
 				Ui.WaitFor(() => window.Video.State == MediaState.Paused, "the pause");
@@ -50,10 +46,8 @@ namespace VideoScreenshot.Tests
 		[Fact]
 		public void StopReturnsToTheNoVideoState()
 		{
-			using (var window = new Window())
+			using (var window = Window.WithClip())
 			{
-				window.Open(Media.Clip);
-				window.WaitForFrames();
 
 				window.Click("stopToolStripMenuItem");
 				Ui.WaitFor(() => window.Player == null, "the video to close");
@@ -68,9 +62,7 @@ namespace VideoScreenshot.Tests
 		[Fact]
 		public void ExitClosesTheVideoAndTheWindow()
 		{
-			var window = new Window();
-			window.Open(Media.Clip);
-			window.WaitForFrames();
+			var window = Window.WithClip();
 
 			window.Click("exitToolStripMenuItem");
 			Ui.WaitFor(() => !window.Form.Visible, "the window to close");
@@ -81,10 +73,8 @@ namespace VideoScreenshot.Tests
 		[Fact]
 		public void DraggingTheTrackBarSeeks()
 		{
-			using (var window = new Window())
+			using (var window = Window.WithClip())
 			{
-				window.Open(Media.Clip);
-				window.WaitForFrames();
 				window.Key('P');
 				Ui.WaitFor(() => window.Video.State == MediaState.Paused, "the pause");
 
@@ -102,10 +92,8 @@ namespace VideoScreenshot.Tests
 		[Fact]
 		public void VolumeKeysStepByOneAndMToggles()
 		{
-			using (var window = new Window())
+			using (var window = Window.WithClip())
 			{
-				window.Open(Media.Clip);
-				window.WaitForFrames();
 				var volume = window.Player.Volume;
 				var vlc = Ui.Field<LibVLCSharp.Shared.MediaPlayer>(window.Player, "player");
 
@@ -128,10 +116,8 @@ namespace VideoScreenshot.Tests
 		{
 			var subtitles = Path.Combine(Media.NewFolder(), "clip.srt");
 			File.WriteAllText(subtitles, "1\n00:00:00,000 --> 00:00:06,000\nHello\n");
-			using (var window = new Window())
+			using (var window = Window.WithClip())
 			{
-				window.Open(Media.Clip);
-				window.WaitForFrames();
 				var vlc = Ui.Field<LibVLCSharp.Shared.MediaPlayer>(window.Player, "player");
 
 				window.Click("addSubtitleFileToolStripMenuItem");
@@ -143,10 +129,8 @@ namespace VideoScreenshot.Tests
 		[Fact]
 		public void FullScreenCoversTheScreenAndEscapeRestores()
 		{
-			using (var window = new Window())
+			using (var window = Window.WithClip())
 			{
-				window.Open(Media.Clip);
-				window.WaitForFrames();
 				var bounds = Ui.Do(() => window.Form.Bounds);
 
 				window.Key('f');

@@ -27,9 +27,7 @@ namespace VideoScreenshot.Tests
 
 		private static Window PausedVideo()
 		{
-			var window = new Window();
-			window.Open(Media.Clip);
-			window.WaitForFrames();
+			var window = Window.WithClip();
 			Ui.WaitFor(() => window.Player.Time > 1000, "a second of the video");
 			return window;
 		}

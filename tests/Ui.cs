@@ -111,6 +111,17 @@ namespace VideoScreenshot.Tests
 	{
 		public readonly PlayForm Form = Ui.Do(() => { var form = new PlayForm(); form.Show(); return form; });
 
+		/// <summary>
+		/// A main window playing the test video, as after File > Open Video.
+		/// </summary>
+		public static Window WithClip()
+		{
+			var window = new Window();
+			window.Open(Media.Clip);
+			window.WaitForFrames();
+			return window;
+		}
+
 		public T Get<T>(string field) { return Ui.Do(() => Ui.Field<T>(Form, field)); }
 		public string Text(string control) { return Ui.Do(() => Ui.Field<Control>(Form, control).Text); }
 		public OptionsForm Options { get { return Get<OptionsForm>("optionsForm"); } }
