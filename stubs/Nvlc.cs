@@ -20,7 +20,7 @@ namespace Declarations
 
 	public interface IDeinterlaceFilter
 	{
-		bool Enabled { get; set; }
+		bool Enabled { set; }
 	}
 }
 
@@ -95,7 +95,7 @@ namespace Declarations.Players
 	{
 		IMediaPlayerEvents Events { get; }
 		IDeinterlaceFilter Deinterlace { get; }
-		IntPtr WindowHandle { get; set; }
+		IntPtr WindowHandle { set; }
 		bool IsPlaying { get; }
 		bool CanPause { get; }
 		long Time { get; set; }
@@ -158,13 +158,12 @@ namespace Implementation
 		public MediaState State { get { return (MediaState)media.State; } }
 		public long Duration { get { return media.Duration; } }
 
+		/// <summary>
+		/// Parses in the background, as PlayForm asks; the duration and state events tell the result.
+		/// </summary>
 		public void Parse(bool background)
 		{
-			var parsing = media.Parse();
-			if (!background)
-			{
-				parsing.Wait();
-			}
+			media.Parse();
 		}
 
 		public void Dispose()
@@ -176,9 +175,7 @@ namespace Implementation
 	internal class DiskPlayer : IDiskPlayer, IMediaPlayerEvents, IDeinterlaceFilter
 	{
 		private readonly Vlc.MediaPlayer player;
-		private IntPtr windowHandle;
 		private Control surface;
-		private bool deinterlace;
 
 		public DiskPlayer(Vlc.LibVLC libVlc)
 		{
@@ -199,8 +196,7 @@ namespace Implementation
 
 		public bool Enabled
 		{
-			get { return deinterlace; }
-			set { deinterlace = value; player.SetDeinterlace(value ? "blend" : null); }
+			set { player.SetDeinterlace(value ? "blend" : null); }
 		}
 
 		/// <summary>
@@ -210,10 +206,8 @@ namespace Implementation
 		/// </summary>
 		public IntPtr WindowHandle
 		{
-			get { return windowHandle; }
 			set
 			{
-				windowHandle = value;
 				if (Environment.OSVersion.Platform == PlatformID.Unix)
 				{
 					var control = Control.FromHandle(value);
