@@ -814,7 +814,7 @@ namespace VideoScreenshot
 					this.playPanel.Anchor = AnchorStyles.Top | AnchorStyles.Left;
 					this.playPanel.Top = playBounds.Top;
 					this.playPanel.Left = playBounds.Left;
-					this.playPanel.Width = this.ClientSize.Width;
+					this.playPanel.Width = playBounds.Width;
 					// The play panel gets whatever the client area leaves once the menu and
 					// control panel are back.
 					this.playPanel.Height = this.ClientSize.Height - this.menuStrip.Height - this.controlPanel.Height;

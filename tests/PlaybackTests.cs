@@ -129,9 +129,10 @@ namespace VideoScreenshot.Tests
 		[Fact]
 		public void FullScreenCoversTheScreenAndEscapeRestores()
 		{
-			using (var window = Window.WithClip())
+			using (var window = Window.WithClip(Media.NarrowClip))
 			{
 				var bounds = Ui.Do(() => window.Form.Bounds);
+				var panelBounds = Ui.Do(() => window.Get<Panel>("playPanel").Bounds);
 
 				window.Key('f');
 				Ui.Do(() =>
@@ -146,6 +147,7 @@ namespace VideoScreenshot.Tests
 				{
 					Assert.Equal(FormBorderStyle.Sizable, window.Form.FormBorderStyle);
 					Assert.Equal(bounds, window.Form.Bounds);
+					Assert.Equal(panelBounds, window.Get<Panel>("playPanel").Bounds);
 					Assert.True(window.Get<MenuStrip>("menuStrip").Visible);
 				});
 				Assert.True(window.Player.IsPlaying);

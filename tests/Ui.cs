@@ -114,10 +114,10 @@ namespace VideoScreenshot.Tests
 		/// <summary>
 		/// A main window playing the test video, as after File > Open Video.
 		/// </summary>
-		public static Window WithClip()
+		public static Window WithClip(string clip = null)
 		{
 			var window = new Window();
-			window.Open(Media.Clip);
+			window.Open(clip ?? Media.Clip);
 			window.WaitForFrames();
 			return window;
 		}
@@ -148,11 +148,11 @@ namespace VideoScreenshot.Tests
 		}
 
 		/// <summary>
-		/// Waits until the video plays and its frame size has reached the options dialog.
+		/// Waits until the video plays and its frame size has reached the options dialog and the window.
 		/// </summary>
 		public void WaitForFrames()
 		{
-			Ui.WaitFor(() => Player != null && Player.IsPlaying && Ui.Field<Label>(Options, "sizeLabel").Text.EndsWith("320 x 240"), "the video to play");
+			Ui.WaitFor(() => Player != null && Player.IsPlaying && Ui.Field<bool>(Form, "bResize"), "the video to play");
 		}
 
 		/// <summary>
@@ -182,6 +182,8 @@ namespace VideoScreenshot.Tests
 	{
 		public static readonly string Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "vs-tests-" + Process.GetCurrentProcess().Id)).FullName;
 		public static readonly string Clip = Make("clip.mp4", "-f lavfi -i testsrc=size=320x240:rate=25 -t 6 -pix_fmt yuv420p");
+		// Narrower than the window's 600 px but tall enough to set its height.
+		public static readonly string NarrowClip = Make("narrow.mp4", "-f lavfi -i testsrc=size=480x360:rate=25 -t 6 -pix_fmt yuv420p");
 		public static readonly string Sound = Make("sound.mp3", "-f lavfi -i sine=frequency=440 -t 3");
 
 		private static string Make(string name, string args)
