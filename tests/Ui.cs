@@ -148,11 +148,11 @@ namespace VideoScreenshot.Tests
 		}
 
 		/// <summary>
-		/// Waits until the video plays and its frame size has reached the options dialog and the window.
+		/// Waits until the video plays and the window has been fitted to its frame size.
 		/// </summary>
 		public void WaitForFrames()
 		{
-			Ui.WaitFor(() => Player != null && Player.IsPlaying && Ui.Field<bool>(Form, "bResize"), "the video to play");
+			Ui.WaitFor(() => Player != null && Player.IsPlaying && Ui.Field<Panel>(Form, "playPanel").Size == Player.GetVideoSize(0), "the video to play");
 		}
 
 		/// <summary>
