@@ -193,7 +193,11 @@ namespace VideoScreenshot
 				{
 					UISync.Execute(() =>
 					{
-						trackBar.Value = n;
+						// While the user drags the thumb, the track bar holds the mouse.
+						if (trackBar.Capture == false)
+						{
+							trackBar.Value = n;
+						}
 					});
 				}
 
@@ -224,7 +228,7 @@ namespace VideoScreenshot
 
 				// The window is sized from the first event that reports a real frame size; after
 				// that, bResize stops any further resizing.
-				ResizeWindow((uint)e.NewPosition);
+				ResizeWindow(0);
 			}
 			catch
 			{
@@ -249,29 +253,35 @@ namespace VideoScreenshot
 					bVideo = true;
 				}
 
-				try
+				// The options dialog is set on the UI thread, from a copy of the frame size taken
+				// before the size is scaled down below.
+				Size frameSize = sz;
+				UISync.Execute(() =>
 				{
-					// A size outside the NumericUpDown range would throw, so such a size is
-					// skipped and the earlier value stays.
-					if (sz.Width >= optionsForm.widthNumericUpDown.Minimum && sz.Width <= optionsForm.widthNumericUpDown.Maximum)
+					try
 					{
-						optionsForm.widthNumericUpDown.Value = sz.Width;
-					}
+						// A size outside the NumericUpDown range would throw, so such a size is
+						// skipped and the earlier value stays.
+						if (frameSize.Width >= optionsForm.widthNumericUpDown.Minimum && frameSize.Width <= optionsForm.widthNumericUpDown.Maximum)
+						{
+							optionsForm.widthNumericUpDown.Value = frameSize.Width;
+						}
 
-					if (sz.Height >= optionsForm.heightNumericUpDown.Minimum && sz.Height <= optionsForm.heightNumericUpDown.Maximum)
+						if (frameSize.Height >= optionsForm.heightNumericUpDown.Minimum && frameSize.Height <= optionsForm.heightNumericUpDown.Maximum)
+						{
+							optionsForm.heightNumericUpDown.Value = frameSize.Height;
+						}
+
+						optionsForm.keepAspectRatioCheckBox.Checked = true;
+						optionsForm.dWidth = optionsForm.widthNumericUpDown.Value;
+						optionsForm.dHeight = optionsForm.heightNumericUpDown.Value;
+						optionsForm.fRatio = (float)optionsForm.widthNumericUpDown.Value / (float)optionsForm.heightNumericUpDown.Value;
+						optionsForm.sizeLabel.Text = "Default video size is " + optionsForm.dWidth.ToString() + " x " + optionsForm.dHeight.ToString();
+					}
+					catch
 					{
-						optionsForm.heightNumericUpDown.Value = sz.Height;
 					}
-
-					optionsForm.keepAspectRatioCheckBox.Checked = true;
-					optionsForm.dWidth = optionsForm.widthNumericUpDown.Value;
-					optionsForm.dHeight = optionsForm.heightNumericUpDown.Value;
-					optionsForm.fRatio = (float)optionsForm.widthNumericUpDown.Value / (float)optionsForm.heightNumericUpDown.Value;
-					optionsForm.sizeLabel.Text = "Default video size is " + optionsForm.dWidth.ToString() + " x " + optionsForm.dHeight.ToString();
-				}
-				catch
-				{
-				}
+				});
 
 				// A zero size means the decoder has not reported a frame yet; the latch stays open
 				// so a later event can try again.
@@ -414,8 +424,8 @@ namespace VideoScreenshot
 		}
 
 		/// <summary>
-		/// Stops playback and releases the media; each step swallows its own errors so closing
-		/// always goes on.
+		/// Stops and releases the player, then releases the media; each step swallows its own
+		/// errors so closing always goes on.
 		/// </summary>
 		private void FreePlayer()
 		{
@@ -424,6 +434,7 @@ namespace VideoScreenshot
 				try
 				{
 					m_player.Stop();
+					m_player.Dispose();
 
 					m_player = null;
 				}
@@ -578,8 +589,8 @@ namespace VideoScreenshot
 				return;
 			}
 
-			// bScroll is set only for the duration of the seek, so Position events raised by the
-			// seek itself do not move the thumb.
+			// bScroll is set only for the duration of the seek; the Position events come later,
+			// and those leave the thumb alone while the mouse still holds it.
 			if (bScroll == true)
 			{
 				return;
@@ -1098,7 +1109,11 @@ namespace VideoScreenshot
 								{
 									UpdateProcess((int)optionsForm.shotsNumberNumericUpDown.Value + i + 1);
 
-									encoder.AddFrame(Image.FromFile(files[i]));
+									// The frame is released at once, so its temporary file can be deleted.
+									using (Image frame = Image.FromFile(files[i]))
+									{
+										encoder.AddFrame(frame);
+									}
 								}
 
 								encoder.Finish();

@@ -91,7 +91,7 @@ namespace Declarations.Media
 
 namespace Declarations.Players
 {
-	public interface IDiskPlayer
+	public interface IDiskPlayer : IDisposable
 	{
 		IMediaPlayerEvents Events { get; }
 		IDeinterlaceFilter Deinterlace { get; }
@@ -269,6 +269,7 @@ namespace Implementation
 			}
 		}
 		public void ToggleMute() { player.ToggleMute(); }
+		public void Dispose() { player.Dispose(); }
 
 		public Size GetVideoSize(uint stream)
 		{

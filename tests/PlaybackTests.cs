@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Declarations.Media;
 using Xunit;
@@ -21,6 +22,17 @@ namespace VideoScreenshot.Tests
 				Assert.NotEqual(Color.Black.ToArgb(), window.ScreenInPanel().ToArgb());
 				Assert.Equal(320m, window.Options.widthNumericUpDown.Value);
 				Assert.Equal(240m, window.Options.heightNumericUpDown.Value);
+
+				// The next video's size comes from the player's thread, but the Options dialog's
+				// controls may only change on the UI thread.
+				var uiThread = Ui.Do(() => Thread.CurrentThread);
+				var offThread = false;
+				Ui.Do(() => window.Options.sizeLabel.TextChanged += (s, e) => offThread |= Thread.CurrentThread != uiThread);
+				window.Open(Media.NarrowClip);
+				Ui.WaitFor(() => window.Form.Text == "narrow.mp4", "the next video");
+				window.WaitForFrames();
+				Assert.Equal("Default video size is 480 x 360", window.Options.sizeLabel.Text);
+				Assert.False(offThread, "the default size was set off the UI thread");
 			}
 		}
 
