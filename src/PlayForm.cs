@@ -56,7 +56,7 @@ namespace VideoScreenshot
 				// beside the program.
 				var options = new[]
 					{
-						"-I", "dumy",
+						"-I", "dummy",
 						"--ignore-config",
 						"--no-osd",
 						"--no-sub-autodetect-file",
