@@ -289,39 +289,37 @@ namespace VideoScreenshot
 				{
 					bResize = true;
 
-					var r = Screen.PrimaryScreen.WorkingArea;
-
 					#region size is too large
-					// n1 and n2 are the largest video area that fits the working area once the
-					// form's border, menu and control panel are taken off.
-					int n1 = r.Width - (this.Width - this.playPanel.Width);
-					int n2 = Screen.PrimaryScreen.WorkingArea.Height - (this.menuStrip.Height + this.controlPanel.Height + (this.Height - this.ClientSize.Height));
-					if (n1 > 0 && n2 > 0)
+					// maxWidth and maxHeight are the largest video area that fits the working area once
+					// the form's border, menu and control panel are taken off.
+					int maxWidth = Screen.PrimaryScreen.WorkingArea.Width - (this.Width - this.playPanel.Width);
+					int maxHeight = Screen.PrimaryScreen.WorkingArea.Height - (this.menuStrip.Height + this.controlPanel.Height + (this.Height - this.ClientSize.Height));
+					if (maxWidth > 0 && maxHeight > 0)
 					{
 						// Shrinks a video that is too large while keeping its shape. For example,
-						// 2560 x 1440 with n1 = 1900 and n2 = 960 gives r1 = 0.742 and r2 = 0.667,
-						// so the height limit wins: 1706 x 960.
-						if (sz.Width > n1 || sz.Height > n2)
+						// 2560 x 1440 with maxWidth = 1900 and maxHeight = 960 gives widthScale =
+						// 0.742 and heightScale = 0.667, so the height limit wins: 1706 x 960.
+						if (sz.Width > maxWidth || sz.Height > maxHeight)
 						{
-							float r1 = (float)n1 / (float)sz.Width;
-							float r2 = (float)n2 / (float)sz.Height;
-							if (r2 > r1)
+							float widthScale = (float)maxWidth / (float)sz.Width;
+							float heightScale = (float)maxHeight / (float)sz.Height;
+							if (heightScale > widthScale)
 							{
-								sz.Width = n1;
-								sz.Height = (int)(sz.Height * r1);
+								sz.Width = maxWidth;
+								sz.Height = (int)(sz.Height * widthScale);
 							}
 							else
 							{
-								sz.Height = n2;
-								sz.Width = (int)(sz.Width * r2);
+								sz.Height = maxHeight;
+								sz.Width = (int)(sz.Width * heightScale);
 							}
 						}
 					}
 					#endregion
 
-					// Can be false when n1 or n2 is not positive; in that case the form just fills
-					// the working area.
-					if (sz.Width <= n1 && sz.Height <= n2)
+					// Can be false when maxWidth or maxHeight is not positive; in that case the form
+					// just fills the working area.
+					if (sz.Width <= maxWidth && sz.Height <= maxHeight)
 					{
 						UISync.Execute(() =>
 						{
@@ -1418,15 +1416,15 @@ namespace VideoScreenshot
 					{
 						// JPEG is saved through its codec so that the quality setting, 0 to 100,
 						// can be passed to it.
-						ImageCodecInfo mmfI = ImageCodecInfo.GetImageEncoders().First(c => c.FormatID == ImageFormat.Jpeg.Guid);
-						EncoderParameters e = new EncoderParameters()
+						ImageCodecInfo jpegCodec = ImageCodecInfo.GetImageEncoders().First(c => c.FormatID == ImageFormat.Jpeg.Guid);
+						EncoderParameters encoderParameters = new EncoderParameters()
 						{
 							Param = new[]{
 								new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)optionsForm.qualityNumericUpDown.Value)
 							}
 						};
 
-						img.Save(cOut, mmfI, e);
+						img.Save(cOut, jpegCodec, encoderParameters);
 					}
 
 					if (optionsForm.bmpRadioButton.Checked)
