@@ -301,8 +301,8 @@ namespace VideoScreenshot
 						// 0.742 and heightScale = 0.667, so the height limit wins: 1706 x 960.
 						if (sz.Width > maxWidth || sz.Height > maxHeight)
 						{
-							float widthScale = (float)maxWidth / (float)sz.Width;
-							float heightScale = (float)maxHeight / (float)sz.Height;
+							float widthScale = (float)maxWidth / sz.Width;
+							float heightScale = (float)maxHeight / sz.Height;
 							if (heightScale > widthScale)
 							{
 								sz.Width = maxWidth;
@@ -903,8 +903,8 @@ namespace VideoScreenshot
 				int sourceX = 0, sourceY = 0, destX = 0, destY = 0;
 				float nPercent = 0, nPercentW = 0, nPercentH = 0;
 
-				nPercentW = ((float)newWidth / (float)sourceWidth);
-				nPercentH = ((float)newHeight / (float)sourceHeight);
+				nPercentW = (float)newWidth / sourceWidth;
+				nPercentH = (float)newHeight / sourceHeight;
 				// The smaller scale is used so the whole frame fits. For example, 1920 x 1080 into
 				// 800 x 600 gives 0.417 wide and 0.556 high, so 0.417 is used: the frame is 800 x
 				// 450 at destY = (600 - 450) / 2 = 75.
