@@ -91,7 +91,7 @@ namespace VideoScreenshot {
             this.InitializeComponent();
             this.dWidth = this.widthNumericUpDown.Value;
             this.dHeight = this.heightNumericUpDown.Value;
-            this.fRatio = ((float)(this.widthNumericUpDown.Value)) / ((float)(this.heightNumericUpDown.Value));
+            this.fRatio = (float)this.widthNumericUpDown.Value / (float)this.heightNumericUpDown.Value;
         }
 
         private void InitializeComponent() {
@@ -749,35 +749,34 @@ namespace VideoScreenshot {
         private void okButton_Click(object sender, EventArgs e) {
             this.outputFolderTextBox.Text = this.outputFolderTextBox.Text.Trim();
             if (this.outputFolderTextBox.Text == "") {
-                System.Windows.Forms.MessageBox.Show("Please enter an output folder.", "Information", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                System.Windows.Forms.MessageBox.Show("Please enter an output folder.", "Information", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                 return;
             }
             // The accepted folder text always ends with a backslash.
             if (!this.outputFolderTextBox.Text.EndsWith("\\")) {
-                this.outputFolderTextBox.Text = (this.outputFolderTextBox.Text + "\\");
+                this.outputFolderTextBox.Text += "\\";
             }
             try {
-                if (!this.IsDirectoryWritable(this.outputFolderTextBox.Text, false)) {
-                    System.Windows.Forms.MessageBox.Show(("The folder \"" 
-                                    + (this.outputFolderTextBox.Text + "\" cann\'t be writable.")), "Information", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                if (!this.IsDirectoryWritable(this.outputFolderTextBox.Text)) {
+                    System.Windows.Forms.MessageBox.Show("The folder \"" + this.outputFolderTextBox.Text + "\" cann't be writable.", "Information", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                     return;
                 }
             }
             catch (System.Exception ex) {
-                System.Windows.Forms.MessageBox.Show(ex.Message, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                System.Windows.Forms.MessageBox.Show(ex.Message, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 return;
             }
             // The radio handlers already prevent this pair, so this is a last check before
             // closing.
             if (this.singleRadioButton.Checked && this.animatedGIFRadioButton.Checked) {
-                System.Windows.Forms.MessageBox.Show(this.animatedGIFRadioButton.Text, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                System.Windows.Forms.MessageBox.Show(this.animatedGIFRadioButton.Text, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 return;
             }
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
         }
         
         protected override void Dispose(bool disposing) {
-            if ((disposing && !(this.components == null))) {
+            if (disposing && this.components != null) {
                 this.components.Dispose();
             }
             base.Dispose(disposing);
