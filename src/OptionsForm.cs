@@ -85,7 +85,8 @@ namespace VideoScreenshot {
         internal System.Windows.Forms.Label sizeLabel;
 
         /// <summary>
-        /// The ratio comes from the designer defaults and is never updated: 800 / 600 ≈ 1.333.
+        /// The ratio starts from the designer defaults, 800 / 600 ≈ 1.333; PlayForm sets it again for
+        /// each video.
         /// </summary>
         public OptionsForm() {
             this.InitializeComponent();
@@ -629,10 +630,10 @@ namespace VideoScreenshot {
         }
         
         /// <summary>
-        /// Width drives height through the ratio fixed in the constructor. For example, 1024 /
-        /// (800/600) gives 768. The result is not rounded, and a result outside the height range is
-        /// skipped, leaving the two values unsynced. The Visible guard skips this while the
-        /// designer sets the initial values.
+        /// Width drives height through fRatio, width over height. For example, 1024 / (800/600) gives
+        /// 768. The result is not rounded, and a result outside the height range is skipped, leaving
+        /// the two values unsynced. The Visible guard skips this while the designer sets the initial
+        /// values.
         /// </summary>
         private void widthNumericUpDown_ValueChanged(object sender, EventArgs e) {
             if (this.Visible && this.keepAspectRatioCheckBox.Checked && this.fRatio > 0) {
