@@ -637,7 +637,7 @@ namespace VideoScreenshot {
         /// </summary>
         private void widthNumericUpDown_ValueChanged(object sender, EventArgs e) {
             if (this.Visible && this.keepAspectRatioCheckBox.Checked && this.fRatio > 0) {
-                decimal dValue = (decimal)((float)(this.widthNumericUpDown.Value) / this.fRatio);
+                decimal dValue = (decimal)((float)this.widthNumericUpDown.Value / this.fRatio);
                 if (dValue >= this.heightNumericUpDown.Minimum && dValue <= this.heightNumericUpDown.Maximum) {
                     this.heightNumericUpDown.Value = dValue;
                 }
@@ -651,7 +651,7 @@ namespace VideoScreenshot {
         /// </summary>
         private void heightNumericUpDown_ValueChanged(object sender, EventArgs e) {
             if (this.Visible && this.keepAspectRatioCheckBox.Checked && this.fRatio > 0) {
-                decimal dValue = (decimal)((float)(this.heightNumericUpDown.Value) * this.fRatio);
+                decimal dValue = (decimal)((float)this.heightNumericUpDown.Value * this.fRatio);
                 if (dValue >= this.widthNumericUpDown.Minimum && dValue <= this.widthNumericUpDown.Maximum) {
                     this.widthNumericUpDown.Value = dValue;
                 }
@@ -663,7 +663,7 @@ namespace VideoScreenshot {
         /// </summary>
         private void keepAspectRatioCheckBox_CheckedChanged(object sender, EventArgs e) {
             if (this.Visible && this.keepAspectRatioCheckBox.Checked && this.fRatio > 0) {
-                decimal dValue = (decimal)((float)(this.widthNumericUpDown.Value) / this.fRatio);
+                decimal dValue = (decimal)((float)this.widthNumericUpDown.Value / this.fRatio);
                 if (dValue >= this.heightNumericUpDown.Minimum && dValue <= this.heightNumericUpDown.Maximum) {
                     this.heightNumericUpDown.Value = dValue;
                 }
